@@ -27,7 +27,7 @@ namespace PhishtankAPI
             string xmls = client.DownloadString("http://checkurl.phishtank.com/checkurl/index.php?format=xml&app_key=YOUR_APP_KEY&url=" + Uri.EscapeDataString(url ?? string.Empty));
             // Throws if the answer is not well-formed XML.
             XDocument xdoc = XDocument.Parse(xmls);
-            if (xdoc.Descendants("in_database").Any(e => e.Value == "true"))
+            if (xdoc.Descendants("valid").Any(e => e.Value == "true"))
             {
                 return true;
             }

@@ -9,6 +9,7 @@ namespace PhishtankAPI.Tests
         [InlineData("http://bank.example/?a=1&b=two words", true)]
         [InlineData("http://safe.example/", false)]
         [InlineData("http://truefriends.example/", false)]
+        [InlineData("http://unconfirmed.example/", false)]
         [InlineData(null, false)]
         public void CheckUrl(string url, bool phishing)
         {
