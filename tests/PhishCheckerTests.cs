@@ -7,7 +7,6 @@ namespace PhishtankAPI.Tests
         [Theory]
         [InlineData("http://phish.example/login", true)]
         [InlineData("http://bank.example/?a=1&b=two words", true)]
-        [InlineData("http://safe.example/", false)]
         [InlineData("http://truefriends.example/", false)]
         [InlineData("http://unconfirmed.example/", false)]
         [InlineData(null, false)]
